@@ -19,7 +19,7 @@ namespace CopyGitFileToFolder
                 Paths[iter] = args[iter].ToString().Replace("/", "\\");
             }
 
-            string TargetPath = args[args.Length - 1].ToString();
+            string TargetPath = args[args.Length - 1];
 
             string PathToGit = ConfigurationManager.AppSettings["GitFolderPath"];
 
