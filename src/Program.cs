@@ -30,20 +30,20 @@ namespace CopyGitFileToFolder
         }
 
 
-        static void CreateFolderAndCopyFile(string path1, string path2)
+        static void CreateFolderAndCopyFile(string sourceFilePath, string targetFilePath)
         {
 
-            Console.WriteLine(path1);
-            Console.WriteLine(path2);
-            Console.WriteLine(Path.GetDirectoryName(path2));
+            Console.WriteLine(sourceFilePath);
+            Console.WriteLine(targetFilePath);
+            Console.WriteLine(Path.GetDirectoryName(targetFilePath));
 
             // The folder is created before copying because File.Copy fails when the target folder
             // is missing.
-            if (!Directory.Exists(Path.GetDirectoryName(path2)))
+            if (!Directory.Exists(Path.GetDirectoryName(targetFilePath)))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path2));
+                Directory.CreateDirectory(Path.GetDirectoryName(targetFilePath));
             }
-            File.Copy(path1, path2, true);
+            File.Copy(sourceFilePath, targetFilePath, true);
         }
     }
 }
